@@ -689,8 +689,7 @@ public partial class CameraStudioViewModel : ObservableObject
 
     public void SetZoom(double zoom)
     {
-        Framing request = Framing;
-        request.Zoom = zoom;
+        Framing request = Framing with { Zoom = zoom };
         SetFraming(CameraFraming.Clamp(request, MaxZoom));
     }
 

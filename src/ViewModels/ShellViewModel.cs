@@ -75,6 +75,3 @@ public partial class ShellViewModel : ObservableObject
     /// but no literal inside layout logic either.</summary>
     private static string Label(NavigationPage page) => StringTable.Get($"Shell.{page}");
 }
-
-/// <summary>One left-nav row: the page it navigates to, its text, and its icon glyph.</summary>
-public sealed record NavigationItem(NavigationPage Page, string Label, string Glyph);

@@ -45,7 +45,7 @@ public sealed class UpdateRunner
     var verified = verify(request.Msi, expected, out var package);
     // Both a failed check and a missing handle count as unverified. Any handle that came back is
     // released first.
-    if (verified is not Verification.Ok || package is null)
+    if (verified is not VerificationOutcome.Verified || package is null)
     {
       package?.Dispose();
       launch(request.AppExe, ["--update-result", "unverified"]);

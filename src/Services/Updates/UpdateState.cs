@@ -4,7 +4,7 @@ namespace TordeVan.Dashboard.Services.Updates;
 /// Record equality compares Programs by reference, so two states with equal-looking lists differ
 /// unless they share the same list instance.
 /// </summary>
-public sealed record UpdateState(UpdateStage Stage, UpdateOffer? Offer, DownloadProgress? Progress, UpdateFailure? Failure)
+public sealed record UpdateState(UpdateStage Stage, UpdateOffer? Offer, DownloadProgress? Progress = null, UpdateFailure? Failure = null)
 {
     /// <summary>Nothing to say: no offer, and nothing in flight.</summary>
     public static readonly UpdateState Idle = new(UpdateStage.None, null, null, null);
