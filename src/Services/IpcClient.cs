@@ -33,8 +33,9 @@ public sealed class IpcClient
             await pipe.ConnectAsync(limit.Token);
             request.WriteDelimitedTo(pipe);
             await pipe.FlushAsync(limit.Token);
-            // The parser reads synchronously; off the caller's thread, and abandoned at the timeout.
-            return await Task.Run(() => DashboardResponse.Parser.ParseDelimitedFrom(pipe), limit.Token);
+            // The parser reads synchronously: off the caller's thread, and abandoned at the timeout
+            // (a token given to Task.Run alone only stops a task that has not started yet).
+            return await Task.Run(() => DashboardResponse.Parser.ParseDelimitedFrom(pipe)).WaitAsync(limit.Token);
         }
         catch (Exception exception) when (exception is IOException or OperationCanceledException
             or TimeoutException or InvalidProtocolBufferException or UnauthorizedAccessException)
