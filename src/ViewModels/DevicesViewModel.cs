@@ -51,7 +51,7 @@ namespace TordeVan.Dashboard.ViewModels
         [ObservableProperty] private string connectedCountText = string.Empty;
 
         /// <summary>Applies one status heartbeat to the card.</summary>
-        public void Apply(Status status, bool hostRunning, TimeSpan? statusAge)
+        public void Apply(Status? status, bool hostRunning, TimeSpan? statusAge)
         {
             // These fields are set before the null check, so they update on both paths.
             HostDataState dataState = HostDataState.From(status, hostRunning, statusAge);

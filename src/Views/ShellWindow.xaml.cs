@@ -245,8 +245,7 @@ public partial class ShellWindow : Window
             // carries its age, which the stale texts read.
             TimeSpan? age = !hostRunning && lastStatus is not null ? now - lastStatusAt : null;
             overview.Apply(lastStatus, hostRunning, age);
-            // Apply handles a missing status although its parameter is not marked nullable.
-            devices.Apply(lastStatus!, hostRunning, age);
+            devices.Apply(lastStatus, hostRunning, age);
             display.Apply(lastStatus, hostRunning, age);
             camera.Apply(lastStatus, hostRunning, age);
             pairing.Apply(lastStatus, hostRunning, age);
