@@ -1,4 +1,5 @@
 using System.Windows;
+using TordeVan.Dashboard.Native;
 using TordeVan.Dashboard.Resources;
 using TordeVan.Dashboard.Services;
 using TordeVan.Dashboard.Services.AnonymousStats;
