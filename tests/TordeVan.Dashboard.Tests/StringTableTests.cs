@@ -8,7 +8,7 @@ namespace TordeVan.Dashboard.Tests;
 public class StringTableTests
 {
     [Fact]
-    public void Every_key_the_code_asks_for_has_a_text()
+    public void EveryKeyTheCodeAsksForHasAText()
     {
         var src = Path.Combine(RepoRoot(), "src");
         var code = Directory.EnumerateFiles(src, "*.cs", SearchOption.AllDirectories)

@@ -24,7 +24,7 @@ public sealed class UpdateTests : IDisposable
     // ---- The job end to end: a feed and an installer served on 127.0.0.1. ----
 
     [Fact]
-    public async Task An_offer_downloads_with_progress_verifies_and_is_handed_off()
+    public async Task AnOfferDownloadsWithProgressVerifiesAndIsHandedOff()
     {
         var package = RandomNumberGenerator.GetBytes(300_000);
         using var site = new Site();
@@ -54,7 +54,7 @@ public sealed class UpdateTests : IDisposable
     [Theory]
     [InlineData(true)] // the feed's hash is not the file's: the downloader refuses it
     [InlineData(false)] // the right file, but the production check finds no trusted signature
-    public async Task A_package_that_does_not_pass_fails_unverified_and_is_deleted(bool wrongHash)
+    public async Task APackageThatDoesNotPassFailsUnverifiedAndIsDeleted(bool wrongHash)
     {
         var package = RandomNumberGenerator.GetBytes(100_000);
         using var site = new Site();
@@ -72,7 +72,7 @@ public sealed class UpdateTests : IDisposable
     }
 
     [Fact]
-    public async Task Session_probe_reads_the_hosts_streaming_devices_and_no_answer_as_none()
+    public async Task SessionProbeReadsTheHostsStreamingDevicesAndNoAnswerAsNone()
     {
         var pipe = "tv-test-" + Guid.NewGuid().ToString("N");
         Assert.False(await new SessionProbe(new IpcClient(pipe, TimeSpan.FromMilliseconds(300))).IsAnyDeviceStreamingAsync());
@@ -83,7 +83,7 @@ public sealed class UpdateTests : IDisposable
     // ---- The rules. ----
 
     [Fact]
-    public void Flow_keeps_a_postponed_version_postponed_and_a_failed_one_failed_until_retried()
+    public void FlowKeepsAPostponedVersionPostponedAndAFailedOneFailedUntilRetried()
     {
         var flow = new UpdateFlow();
         flow.OfferFound(Offer("2.0.0"), sessionActive: false);
@@ -113,7 +113,7 @@ public sealed class UpdateTests : IDisposable
         """;
 
     [Fact]
-    public void Feed_reads_a_newer_version()
+    public void FeedReadsANewerVersion()
     {
         var offer = UpdateFeed.Parse(GoodFeed, new Version(1, 5, 0))!;
         Assert.Equal(new Version(2, 0, 0), offer.Version);
@@ -130,11 +130,11 @@ public sealed class UpdateTests : IDisposable
     [InlineData("0123456789\"", "012345678\"")] // 63 digits
     [InlineData("\"notes\":[", "\"notes\":[{\"icon\":\"E7C9\"},")] // a note without text
     [InlineData("\"msi\":{", "\"msi\":")] // not JSON
-    public void Feed_refuses(string part, string replacement) =>
+    public void FeedRefuses(string part, string replacement) =>
         Assert.Null(UpdateFeed.Parse(GoodFeed.Replace(part, replacement), new Version(1, 5, 0)));
 
     [Fact]
-    public void Runner_arguments_read_back_into_the_same_request_in_any_culture()
+    public void RunnerArgumentsReadBackIntoTheSameRequestInAnyCulture()
     {
         var request = new RunnerRequest(Path.Combine(dir, "a b", "TordeVan-2.0.0.msi"), new Version(2, 0, 0),
             new string('c', 64), 1_234_567, new Version(1, 9, 3), Path.Combine(dir, "app"), 4242, -1280, 36);
@@ -155,7 +155,7 @@ public sealed class UpdateTests : IDisposable
     [InlineData(false, 0, false, null, "--update-result unverified")]
     [InlineData(true, -1223, false, InstallOutcome.Refused, "--update-result refused")] // UAC declined
     [InlineData(true, 0, true, InstallOutcome.RebootRequired, "--updated-from 1.0.0 --reboot-required")]
-    public async Task Runner_relaunches_the_app_with_its_outcome(
+    public async Task RunnerRelaunchesTheAppWithItsOutcome(
         bool verified, int exitOrStartError, bool restartMarked, InstallOutcome? expected, string relaunch)
     {
         var phases = new List<RunnerPhase>();
@@ -197,13 +197,13 @@ public sealed class UpdateTests : IDisposable
     [InlineData(1603, InstallOutcome.Failed)]
     [InlineData(-1223, InstallOutcome.Refused)] // negative: msiexec never started, with this error
     [InlineData(-1260, InstallOutcome.Failed)]
-    public void Msiexec_codes_map_to_outcomes(int code, InstallOutcome outcome) =>
+    public void MsiexecCodesMapToOutcomes(int code, InstallOutcome outcome) =>
         Assert.Equal(outcome, code < 0
             ? MsiexecResult.FromStartFailure(new Win32Exception(-code))
             : MsiexecResult.FromExitCode(code));
 
     [Fact]
-    public void CleanUp_keeps_only_a_finished_newer_installer_and_foreign_files()
+    public void CleanUpKeepsOnlyAFinishedNewerInstallerAndForeignFiles()
     {
         var runner = Directory.CreateDirectory(Path.Combine(dir, "runner")).FullName;
         File.WriteAllText(Path.Combine(runner, "app.dll"), "");
@@ -223,11 +223,11 @@ public sealed class UpdateTests : IDisposable
     [InlineData(UpdateStage.Offered, "2.0.0", false, false)] // already announced
     [InlineData(UpdateStage.Offered, null, true, false)] // the window is in view
     [InlineData(UpdateStage.Waiting, null, false, false)]
-    public void Notice_announces_an_offer_once_while_the_window_is_hidden(UpdateStage stage, string? notified, bool visible, bool expected) =>
+    public void NoticeAnnouncesAnOfferOnceWhileTheWindowIsHidden(UpdateStage stage, string? notified, bool visible, bool expected) =>
         Assert.Equal(expected, UpdateNotice.ShouldNotify(new UpdateState(stage, Offer("2.0.0")), notified, visible));
 
     [Fact]
-    public void Island_headlines_follow_progress_failures_and_the_camera()
+    public void IslandHeadlinesFollowProgressFailuresAndTheCamera()
     {
         var island = new UpdateIslandViewModel(_ => Task.CompletedTask, () => Task.CompletedTask, () => { });
         var offer = Offer("2.0.0");
@@ -255,7 +255,7 @@ public sealed class UpdateTests : IDisposable
     }
 
     [Fact]
-    public void Island_modes_follow_the_flow_through_waiting_postponing_and_the_link()
+    public void IslandModesFollowTheFlowThroughWaitingPostponingAndTheLink()
     {
         var flow = new UpdateFlow();
         bool? forced = null;
