@@ -340,6 +340,8 @@ namespace TordeVan.Dashboard.Views.Pages
             {
                 return;
             }
+            // A click gives the picture the keyboard, so the arrow keys steer it.
+            PreviewSurface.Focus();
             // The second press of a double-click recentres and does not start a drag. The first
             // press already began and ended one.
             if (e.ClickCount == 2)
