@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+
 namespace TordeVan.Dashboard;
 
 /// <summary>
@@ -42,6 +44,13 @@ public sealed class SingleInstance : IDisposable
         {
             using (handle)
             {
+                // This copy was just launched and may take the foreground; it passes that right on,
+                // or Windows would not let the first copy come forward.
+                if (OperatingSystem.IsWindows())
+                {
+                    AllowSetForegroundWindow(AnyProcess);
+                }
+
                 handle.Set();
             }
         }
@@ -56,4 +65,9 @@ public sealed class SingleInstance : IDisposable
     }
 
     private static string ActivateName(string name) => name + ".Activate";
+
+    private const int AnyProcess = -1;
+
+    [DllImport("user32.dll", ExactSpelling = true)]
+    private static extern bool AllowSetForegroundWindow(int processId);
 }

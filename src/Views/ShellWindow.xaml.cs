@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Threading;
 using TordeVan.Dashboard.Ipc;
 using TordeVan.Dashboard.Resources;
@@ -197,6 +198,16 @@ public partial class ShellWindow : Window
         }
     }
 
+    // A nav-row click goes through Select, which drops any device focus; a page shown from code
+    // with a focus only moves the selection here.
+    private void OnNavigationChanged(object sender, SelectionChangedEventArgs e)
+    {
+        if (((ListBox)sender).SelectedValue is NavigationPage page && page != shell.SelectedPage)
+        {
+            shell.Select(page);
+        }
+    }
+
     private void ShowPage()
     {
         var page = shell.SelectedPage;
@@ -262,7 +273,8 @@ public partial class ShellWindow : Window
                 lastTailLines = tail.Lines.ToArray();
             }
 
-            logs.ApplyLines(tail is null ? [] : lastTailLines, tail is not null);
+            // Lines already held stay shown while the host does not answer.
+            logs.ApplyLines(lastTailLines, tail is not null);
         }
         finally
         {

@@ -96,10 +96,11 @@ public sealed class PreviewUpdate
         public async Task<string> DownloadAsync(UpdateOffer offer, IProgress<DownloadProgress> progress, CancellationToken ct)
         {
             var directory = Path.Combine(Path.GetTempPath(), "TordeVan-preview");
-            Directory.CreateDirectory(directory);
             var path = Path.Combine(directory, $"TordeVan-{offer.Version.ToString(3)}.msi");
-            await using (var file = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None))
+            try
             {
+                Directory.CreateDirectory(directory);
+                await using var file = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None);
                 for (var at = 0; at < package.Length; at += Chunk)
                 {
                     await Task.Delay(40, ct);
@@ -107,6 +108,11 @@ public sealed class PreviewUpdate
                     await file.WriteAsync(package.AsMemory(at, count), ct);
                     progress.Report(new DownloadProgress(at + count, package.Length));
                 }
+            }
+            // The service reads only this failure: a disk error shows as a failed download.
+            catch (Exception e) when (e is IOException or UnauthorizedAccessException)
+            {
+                throw new UpdateDownloadException(DownloadFailure.Network, e.Message);
             }
 
             return path;
