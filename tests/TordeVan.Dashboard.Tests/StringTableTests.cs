@@ -11,19 +11,23 @@ public class StringTableTests
     public void EveryKeyTheCodeAsksForHasAText()
     {
         var src = Path.Combine(RepoRoot(), "src");
-        var code = Directory.EnumerateFiles(src, "*.cs", SearchOption.AllDirectories)
+        List<string> Read(string pattern) => Directory.EnumerateFiles(src, pattern, SearchOption.AllDirectories)
             .Where(file => !file.Contains($"{Path.DirectorySeparatorChar}obj{Path.DirectorySeparatorChar}"))
             .Select(File.ReadAllText)
             .ToList();
+        var code = Read("*.cs");
+        var markup = Read("*.xaml");
 
         var keys = new HashSet<string>(code.SelectMany(text =>
             Regex.Matches(text, @"StringTable\.Get\(""([^""]+)""\)").Select(match => match.Groups[1].Value)));
 
-        // Keys picked by a condition or passed to a Format helper are plain literals: any literal
-        // shaped like a key of an area the table already serves counts too.
+        // Keys picked by a condition or passed to a Format helper are plain literals, and XAML
+        // hands its keys to StringTable.Get as element text: any such literal shaped like a key of
+        // an area the table already serves counts too.
         var areas = keys.Select(key => key.Split('.')[0]).ToHashSet();
-        foreach (Match match in code.SelectMany(text =>
-            Regex.Matches(text, @"""([A-Z][A-Za-z0-9]*(?:\.[A-Z][A-Za-z0-9]*)+)""")))
+        const string Key = @"([A-Z][A-Za-z0-9]*(?:\.[A-Z][A-Za-z0-9]*)+)";
+        foreach (Match match in code.SelectMany(text => Regex.Matches(text, $"\"{Key}\""))
+            .Concat(markup.SelectMany(text => Regex.Matches(text, $">{Key}<"))))
         {
             if (areas.Contains(match.Groups[1].Value.Split('.')[0]))
             {
