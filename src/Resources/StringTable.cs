@@ -66,7 +66,7 @@ public static class StringTable
         ["Overview.Hero.RingUnit"] = "fps",
         ["Overview.HostStopped"] = "The host service is not running",
         ["Overview.HostStoppedHelp"] = "Start the TordeVan host service or restart this PC. This page updates as soon as it runs.",
-        ["Overview.HostVersion"] = "Version {0}",
+        ["Overview.HostVersion"] = "{0}",
         ["Overview.ManageLink"] = "Manage pairing",
         ["Overview.Metric.Bitrate"] = "Bitrate",
         ["Overview.Metric.Fps"] = "Frame rate",

@@ -10,7 +10,7 @@ internal static class FieldPicture
 {
     public const int ThumbnailWidth = 160, ThumbnailHeight = 90;
 
-    /// <summary>The whole field, small, as the camera page's field thumbnail.</summary>
+    /// <summary>The whole field, small (and mirrored), as the camera page's field thumbnail.</summary>
     public static byte[] Jpeg(FieldView view)
     {
         var rgb = new byte[ThumbnailWidth * ThumbnailHeight * 3];
@@ -19,7 +19,8 @@ internal static class FieldPicture
         {
             for (int x = 0; x < ThumbnailWidth; x++)
             {
-                (byte r, byte g, byte b) = At((x + 0.5) / ThumbnailWidth, (y + 0.5) / ThumbnailHeight, bar, gain);
+                double across = (x + 0.5) / ThumbnailWidth;
+                (byte r, byte g, byte b) = At(view.Mirror ? 1 - across : across, (y + 0.5) / ThumbnailHeight, bar, gain);
                 int i = (y * ThumbnailWidth + x) * 3;
                 (rgb[i], rgb[i + 1], rgb[i + 2]) = (r, g, b);
             }

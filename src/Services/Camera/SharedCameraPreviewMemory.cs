@@ -13,6 +13,7 @@ public sealed class SharedCameraPreviewMemory
     private static readonly TimeSpan RetryInterval = TimeSpan.FromSeconds(1);
 
     private readonly string name;
+    private MemoryMappedFile? map;
     private MemoryMappedViewAccessor? view;
     private DateTime nextTryAt;
 
@@ -30,7 +31,7 @@ public sealed class SharedCameraPreviewMemory
         {
             // The mapping is kept open from here on; it is reused across host restarts because
             // the host opens it by the same name while this handle holds it.
-            MemoryMappedFile map = MemoryMappedFile.OpenExisting(name, MemoryMappedFileRights.Read);
+            map = MemoryMappedFile.OpenExisting(name, MemoryMappedFileRights.Read);
             view = map.CreateViewAccessor(0, 0, MemoryMappedFileAccess.Read);
         }
         catch (Exception exception) when (exception is IOException or UnauthorizedAccessException)
