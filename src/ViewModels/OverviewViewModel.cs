@@ -27,6 +27,7 @@ public partial class OverviewViewModel : ObservableObject
         // reached on this path.
         if (status is null)
         {
+            HasHostData = false;
             HasSession = false;
             SessionStreamId = null;
             ShouldExplainPairing = false;

@@ -33,7 +33,8 @@ public sealed class UpdatePreviewSession : IDisposable
     /// <summary>The service currently attached to the window.</summary>
     public UpdateService Service { get; private set; }
 
-    /// <summary>Completes when the install has been applied and the new build has played in the window.</summary>
+    /// <summary>Completes when the install has been applied and the new build has played in the window, and faults
+    /// with what broke the hand-off.</summary>
     public Task Played => played.Task;
 
     /// <summary>Starts the attached service.</summary>
@@ -43,38 +44,66 @@ public sealed class UpdatePreviewSession : IDisposable
 
     private async void HandOff(UpdateOffer offer, string msi)
     {
-        // The position is sent as whole pixels; Math.Round rounds halves to even, so 812.5 becomes
-        // 812 and 813.5 becomes 814.
-        var c = window.HeaderCenterOnScreen();
-        var request = new RunnerRequest(msi, offer.Version, offer.Sha256, offer.Size,
-            PreviewUpdate.Installed, "preview", Environment.ProcessId,
-            (int)Math.Round(c.X), (int)Math.Round(c.Y));
+        DesktopIslandWindow? island = null;
+        try
+        {
+            // The position is sent as whole pixels; Math.Round rounds halves to even, so 812.5 becomes
+            // 812 and 813.5 becomes 814.
+            var c = window.HeaderCenterOnScreen();
+            var request = new RunnerRequest(msi, offer.Version, offer.Sha256, offer.Size,
+                PreviewUpdate.Installed, "preview", Environment.ProcessId,
+                (int)Math.Round(c.X), (int)Math.Round(c.Y));
 
-        var island = new DesktopIslandWindow(request) { Caption = StringTable.Get("Update.Preview") };
-        // The island is shown before the shell is hidden, so a window stays on screen throughout.
-        island.Show();
-        window.Hide();
+            island = new DesktopIslandWindow(request) { Caption = StringTable.Get("Update.Preview") };
+            // The island is shown before the shell is hidden, so a window stays on screen throughout.
+            island.Show();
+            window.Hide();
 
-        var runner = new UpdateRunner(preview.Verify, preview.RunElevated, preview.WaitForExit,
-            preview.Launch, preview.RestartMarked, island.Phases);
-        // Task.Run keeps the runner off the UI thread so the island window can keep rendering
-        // phases; the await then resumes on the UI thread for the window calls below.
-        var outcome = await Task.Run(() => runner.RunAsync(request));
+            var runner = new UpdateRunner(preview.Verify, preview.RunElevated, preview.WaitForExit,
+                preview.Launch, preview.RestartMarked, island.Phases);
+            // Task.Run keeps the runner off the UI thread so the island window can keep rendering
+            // phases; the await then resumes on the UI thread for the window calls below.
+            var outcome = await Task.Run(() => runner.RunAsync(request));
 
-        await island.EndAsync(outcome);
-        island.Close();
+            await island.EndAsync(outcome);
+            island.Close();
 
-        // Rebuild the service at the installed version so the sweep does not
-        // offer the build that was just applied.
-        var attached = Service;
-        attached.Dispose();
-        Service = new UpdateService(preview.SourceFor(offer.Version), preview.Probe, preview.Camera,
-            preview.Downloader, preview.Verify, offer.Version, static (_, _) => { });
-        window.AttachUpdates(Service);
-        window.ShowAndActivate();
-        Service.Start();
-        await window.PlayUpdated(offer.Version, fromCheck: false);
-        // TrySetResult returns false instead of throwing if Played has already completed.
-        played.TrySetResult();
+            // A failed or cancelled install leaves the running build in place: the shell comes back
+            // at the installed version and shows the failure, as a relaunch with --update-result does.
+            if (outcome is not (InstallOutcome.Installed or InstallOutcome.RebootRequired))
+            {
+                window.ShowAndActivate();
+                Service.Flow.ResumeAfterRunner(offer, outcome switch
+                {
+                    InstallOutcome.Refused => UpdateFailure.Refused,
+                    InstallOutcome.Busy => UpdateFailure.Busy,
+                    null => UpdateFailure.Unverified,
+                    _ => UpdateFailure.Failed,
+                });
+                return;
+            }
+
+            // Rebuild the service at the installed version so the sweep does not
+            // offer the build that was just applied.
+            var attached = Service;
+            attached.Dispose();
+            Service = new UpdateService(preview.SourceFor(offer.Version), preview.Probe, preview.Camera,
+                preview.Downloader, preview.Verify, offer.Version, static (_, _) => { });
+            window.AttachUpdates(Service);
+            window.ShowAndActivate();
+            Service.Start();
+            await window.PlayUpdated(offer.Version, fromCheck: false);
+            // TrySetResult returns false instead of throwing if Played has already completed.
+            played.TrySetResult();
+        }
+        catch (Exception ex)
+        {
+            // An async void hand-off must not throw: the shell comes back with the failure, and
+            // Played carries the exception.
+            island?.Close();
+            window.ShowAndActivate();
+            Service.Flow.ResumeAfterRunner(offer, UpdateFailure.Failed);
+            played.TrySetException(ex);
+        }
     }
 }

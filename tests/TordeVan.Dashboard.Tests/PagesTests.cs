@@ -47,6 +47,10 @@ public sealed class PagesTests : IDisposable
         Assert.False(overview.RoundTrip.IsDim);
         Assert.Equal(0.5, overview.RingFraction);
         Assert.Equal(1, overview.OtherDeviceCount);
+
+        // An unreadable status file afterwards takes the host data away again.
+        overview.Apply(null, hostRunning: true, statusAge: null);
+        Assert.False(overview.HasHostData);
     }
 
     [Fact]

@@ -93,6 +93,8 @@ public sealed class UpdateTests : IDisposable
 
         flow.OfferFound(Offer("2.1.0"), sessionActive: true);
         Assert.Equal(UpdateStage.Waiting, flow.State.Stage);
+        // The offer waits for the session to end, and the tray dot still shows it.
+        Assert.True(flow.State.HasPendingOffer());
         Assert.False(flow.RequestInstall(force: false));
         Assert.True(flow.RequestInstall(force: true));
 

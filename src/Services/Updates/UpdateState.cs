@@ -24,7 +24,8 @@ public static class UpdateStateRules
     public static bool HasPendingOffer(this UpdateState state) =>
         state.Stage switch
         {
-            UpdateStage.Offered or UpdateStage.Downloading or UpdateStage.Verifying or UpdateStage.Failed => true,
+            UpdateStage.Offered or UpdateStage.Ready or UpdateStage.Waiting or UpdateStage.Downloading or UpdateStage.Verifying
+                or UpdateStage.CameraInUse or UpdateStage.Failed => true,
             _ => false,
         };
 

@@ -413,6 +413,12 @@ namespace TordeVan.Dashboard.Views.Pages
             e.Handled = true;
         }
 
+        // As on the preview, a drag whose capture is taken away gets no mouse-up and ends here.
+        private void OnThumbnailCaptureLost(object sender, MouseEventArgs e)
+        {
+            thumbnailDragging = false;
+        }
+
         private void CenterOnThumbnail(Point point)
         {
             // The point becomes a 0–1 fraction of the thumbnail and is clamped, so dragging past
