@@ -542,7 +542,7 @@ public partial class CameraStudioViewModel : ObservableObject
 
     /// <summary>A preset can be saved only while a picture shows and there is room for it.</summary>
     partial void OnHasPictureChanged(bool value) =>
-        CanSavePreset = phonePresets.Count < 9 && value;
+        CanSavePreset = phonePresets.Count < CameraPresetStore.MaxPerPhone && value;
 
     partial void OnSelectedLensIdChanged(string value)
     {
@@ -838,9 +838,8 @@ public partial class CameraStudioViewModel : ObservableObject
         Edit(settings =>
         {
             // Bounded as for ISO, then rounded to whole kelvin. For example, 5499.6 becomes 5500.
-            uint bounded = (uint)Math.Round(Math.Clamp(kelvin, state.MinColorTempK,
+            settings.ColorTempK = (uint)Math.Round(Math.Clamp(kelvin, state.MinColorTempK,
                 Math.Max(state.MinColorTempK, state.MaxColorTempK)));
-            settings.ColorTempK = bounded;
             return settings;
         });
     }
@@ -1050,7 +1049,7 @@ public partial class CameraStudioViewModel : ObservableObject
     }
 
     private static bool IsWebcam(ConnectedDevice device) =>
-        device.ClientMode is 2 or 3;
+        device.ClientMode is SessionRules.ModeProCam or SessionRules.ModeBoth;
 
     /// <summary>
     /// Which of the states the page shows when the Overview refresh runs. Pure, so the states the
@@ -1109,7 +1108,7 @@ public partial class CameraStudioViewModel : ObservableObject
                 CameraText.Zoom(preset.Zoom), preset.Snapshot)).ToArray();
         // At most nine presets per phone. OnHasPictureChanged applies the same limit, so keep the
         // two in step.
-        CanSavePreset = saved.Count < 9 && HasPicture;
+        CanSavePreset = saved.Count < CameraPresetStore.MaxPerPhone && HasPicture;
         MarkCurrentPreset();
     }
 
@@ -1293,7 +1292,7 @@ public partial class CameraStudioViewModel : ObservableObject
                 state.Lenses.FirstOrDefault(lens => lens.Id == settings.LensId);
             // A missing lens, or one reporting below 1, allows no zoom. MaxZoom is set before the
             // framing is clamped against it.
-            MaxZoom = Math.Max(1, (double)(current?.MaxFramingZoom ?? 1));
+            MaxZoom = Math.Max(1, current?.MaxFramingZoom ?? 1);
             CanZoom = MaxZoom > 1;
             Framing framing = CameraFraming.Clamp(
                 new Framing(settings.FramingZoom, settings.FramingCenterX, settings.FramingCenterY),
@@ -1306,8 +1305,8 @@ public partial class CameraStudioViewModel : ObservableObject
             // Zoom counts as sharp up to 2x on a lens with sharp framing and no heat fallback,
             // otherwise up to 1x. The tolerance lets float noise pass; for example, 2.0000004
             // still counts as 2.
-            IsZoomSharp = framing.Zoom <= (sharp ? 2 : 1) + 0.000001;
-            HasSharpMarker = sharp && MaxZoom > 2;
+            IsZoomSharp = framing.Zoom <= (sharp ? CameraFraming.SharpLimit : 1) + 0.000001;
+            HasSharpMarker = sharp && MaxZoom > CameraFraming.SharpLimit;
             IsHeatFallback = state.HeatFallback;
             IsThumbnailShown = !framing.IsWide;
             ShowPictureSize((int)state.OutputWidth, (int)state.OutputHeight);
@@ -1359,7 +1358,7 @@ public partial class CameraStudioViewModel : ObservableObject
             HasLight = CameraSettingsDraft.HasLight(state, settings.LensId);
             IsLightOn = HasLight && settings.TorchEnabled;
             // A stored level below the floor, 0 included, shows as the 5% floor.
-            LightLevel = Math.Max(MinLightLevel, (double)settings.TorchLevel);
+            LightLevel = Math.Max(MinLightLevel, settings.TorchLevel);
             LightLevelText = CameraText.Percent(LightLevel);
         }
         finally

@@ -32,7 +32,7 @@ namespace TordeVan.Dashboard.Views.Pages
         /// <summary>
         /// This array is reused, and TryCopyHistogram fills it in place each tick.
         /// </summary>
-        private readonly int[] histogramBins = new int[64];
+        private readonly int[] histogramBins = new int[CameraPreviewReader.HistogramBins];
         private readonly HistogramCurve histogramCurve = new();
 
         private CameraStudioViewModel? studio;
@@ -152,11 +152,11 @@ namespace TordeVan.Dashboard.Views.Pages
             }
             if (bitmap == null)
             {
-                bitmap = new WriteableBitmap(960, 540, 96, 96, PixelFormats.Bgr32, null);
+                bitmap = new WriteableBitmap(CameraPreviewReader.Width, CameraPreviewReader.Height, 96, 96, PixelFormats.Bgr32, null);
                 PreviewImage.Source = bitmap;
             }
             bitmap.WritePixels(
-                new Int32Rect(0, 0, 960, 540),
+                new Int32Rect(0, 0, CameraPreviewReader.Width, CameraPreviewReader.Height),
                 pixels,
                 3840,
                 0);
@@ -269,8 +269,8 @@ namespace TordeVan.Dashboard.Views.Pages
             bool two = next.TwoColumns;
             // In one column the gap and settings columns collapse to zero width, and the settings
             // move to row 1 under the monitor.
-            GapColumn.Width = new GridLength(two ? 24d : 0);
-            SettingsColumnWidth.Width = new GridLength(two ? 352d : 0);
+            GapColumn.Width = new GridLength(two ? CameraPageLayout.Gap : 0);
+            SettingsColumnWidth.Width = new GridLength(two ? CameraPageLayout.SettingsWidth : 0);
             foreach (FrameworkElement settings in new FrameworkElement[] { SettingsColumn, SettingsSentence })
             {
                 Grid.SetColumn(settings, two ? 2 : 0);
@@ -330,7 +330,7 @@ namespace TordeVan.Dashboard.Views.Pages
             // One wheel notch (Delta 120) gives a factor of 1.25 and a notch back gives 0.8. Two
             // notches at once give 1.5625. The factor applies around the picture point under the
             // mouse.
-            studio.WheelAt(Math.Pow(1.25, e.Delta / 120d), point.X, point.Y);
+            studio.WheelAt(Math.Pow(CameraFraming.ZoomStep, e.Delta / 120d), point.X, point.Y);
             e.Handled = true;
         }
 
