@@ -154,9 +154,9 @@ namespace TordeVan.Dashboard.ViewModels
                     : StringTable.Get("Overview.Metric.NoSample");
                 // Modes 1 and 3 open the display page, 2 opens the camera page, and any other mode
                 // has no page.
-                row.DetailsPage = device.ClientMode is 1 or 3
+                row.DetailsPage = device.ClientMode is SessionRules.ModeSecondDisplay or SessionRules.ModeBoth
                     ? NavigationPage.Display
-                    : device.ClientMode == 2 ? NavigationPage.Camera : null;
+                    : device.ClientMode == SessionRules.ModeProCam ? NavigationPage.Camera : null;
                 row.IsStreaming = SessionRules.IsSessionStreaming(device, st.Camera, cameraSessionCount);
                 row.StateText = SessionRules.StateText(row.IsStreaming);
                 // New or reordered rows take focus from the stored id. A focused stream that drops

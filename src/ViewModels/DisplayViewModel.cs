@@ -158,7 +158,7 @@ public partial class DisplayViewModel : ObservableObject
     {
         int cameraModeSessionCount = SessionRules.CameraModeSessionCount(status);
         List<DisplaySessionRow> rows = status.ConnectedDevices
-            .Where(device => device.ClientMode != 2)
+            .Where(device => device.ClientMode != SessionRules.ModeProCam)
             .Select((device, index) => Row(
                 device,
                 status,

@@ -111,17 +111,17 @@ public partial class OverviewViewModel : ObservableObject
         // follows the telemetry freshness directly.
         MetricState fpsMetricState = session.ClientMode switch
         {
-            2 => MetricState.NotApplicable, // Pro-Cam — local capture, no render loop
-            1 or 3 => freshness,            // Phone / Browser report a real render loop
-            _ => MetricState.Unknown,       // an unknown client mode is not last-known data
+            SessionRules.ModeProCam => MetricState.NotApplicable,                 // Pro-Cam — local capture, no render loop
+            SessionRules.ModeSecondDisplay or SessionRules.ModeBoth => freshness, // Phone / Browser report a real render loop
+            _ => MetricState.Unknown,                                             // an unknown client mode is not last-known data
         };
         // For example, a reading of 29.97 with "0.0" shows as 30.0 in the current culture.
         Fps = Reading(fpsMetricState, telemetry?.Fps, "0.0");
 
         // Latency drops to NoSample when a live or stale reading carries an FPS of exactly 0.
-        var fpsState = fpsMetricState is MetricState.Live or MetricState.Stale
+        var latencyState = fpsMetricState is MetricState.Live or MetricState.Stale
             && telemetry is { Fps: 0 } ? MetricState.NoSample : fpsMetricState;
-        Latency = Reading(fpsState, telemetry?.EndToEndLatencyMs, "0", "Overview.Unit.Milliseconds");
+        Latency = Reading(latencyState, telemetry?.EndToEndLatencyMs, "0", "Overview.Unit.Milliseconds");
         Loss = Reading(fpsMetricState, telemetry?.LossPercent, "0.0", "Overview.Unit.Percent");
         Bitrate = Reading(fpsMetricState, telemetry?.BitrateMbps, "0.0", "Overview.Unit.Megabits");
         // Round-trip follows freshness alone, so it still shows on Pro-Cam and unknown client
@@ -131,7 +131,7 @@ public partial class OverviewViewModel : ObservableObject
             ? Resources.StringTable.Get("Overview.Metric.NotApplicableHelp")
             : string.Empty;
         // This must be set before the ring value below, which branches on it.
-        IsProCamSession = session.ClientMode == 2;
+        IsProCamSession = session.ClientMode == SessionRules.ModeProCam;
 
         // On a Pro-Cam session the ring counts the camera's capture rate (`camera.fps`) once it is above 0.
         // Every other mode counts the telemetry FPS while it is live or stale and above 0.
@@ -215,9 +215,7 @@ public partial class OverviewViewModel : ObservableObject
             return;
         }
 
-        var accepted = mediaRx.Accepted;
-        var refused = mediaRx.Refused;
-        ReceptionText = string.Format(CultureInfo.CurrentCulture, Resources.StringTable.Get("Overview.Reception.Format"), accepted, refused);
+        ReceptionText = string.Format(CultureInfo.CurrentCulture, Resources.StringTable.Get("Overview.Reception.Format"), mediaRx.Accepted, mediaRx.Refused);
     }
 
     [ObservableProperty]

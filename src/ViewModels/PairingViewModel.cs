@@ -6,7 +6,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using TordeVan.Dashboard.Ipc;
 using TordeVan.Dashboard.Resources;
-using SystemTimeSpan = System.TimeSpan;
 
 namespace TordeVan.Dashboard.ViewModels;
 
@@ -59,7 +58,7 @@ public partial class PairingViewModel : ObservableObject
     public void Apply(
         Status? status,
         bool hostRunning,
-        SystemTimeSpan? statusAge)
+        TimeSpan? statusAge)
     {
         this.hostRunning = hostRunning;
 

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using TordeVan.Dashboard.Ipc;
 using TordeVan.Dashboard.Resources;
-using SystemTimeSpan = System.TimeSpan;
 
 namespace TordeVan.Dashboard.ViewModels;
 
@@ -104,7 +103,7 @@ public static class SessionRules
     /// Values round to the nearest unit. 89.6 s shows as 90 seconds. 90 s is 1.5 min and rounds to
     /// 2, since Math.Round goes to even at midpoints (150 s also gives 2).
     /// </summary>
-    public static string Describe(SystemTimeSpan age)
+    public static string Describe(TimeSpan age)
     {
         if (age.TotalSeconds < 90)
         {
@@ -188,7 +187,7 @@ public static class SessionRules
             text = string.Format(
                 CultureInfo.CurrentCulture,
                 StringTable.Get("Overview.Camera.Stalled"),
-                Describe(SystemTimeSpan.FromMilliseconds(camera.MsSinceLastFrame)));
+                Describe(TimeSpan.FromMilliseconds(camera.MsSinceLastFrame)));
         }
         else if (camera.SourceWidth == 0 || camera.SourceHeight == 0)
         {
