@@ -37,16 +37,15 @@ public partial class DevicesPage : UserControl
 
     // Clic sur « Voir » d'une ligne, relayé vers la page désignée par la ligne
     // elle-même ; l'identifiant de flux n'accompagne que la page Affichage.
-    private void OnVoirClick(object sender, RoutedEventArgs e)
+    private void OnViewClick(object sender, RoutedEventArgs e)
     {
         // A row with no DetailsPage, or a sender without a row as DataContext, makes the click do
         // nothing.
         if (sender is FrameworkElement { DataContext: DeviceRowViewModel { DetailsPage: { } page } row })
         {
-            NavigationPage destination = page;
             // Only the Display page receives the row's StreamId; every other destination gets
             // null.
-            ShellNavigation.Show(this, destination, page == NavigationPage.Display ? row.StreamId : null);
+            ShellNavigation.Show(this, page, page == NavigationPage.Display ? row.StreamId : null);
         }
     }
 }

@@ -1,9 +1,4 @@
-using TordeVan;
-
 namespace TordeVan.Dashboard.ViewModels;
 
 /// <summary>The camera's one-line summary text and whether it reports an error.</summary>
 public readonly record struct CameraSummary(string Text, bool IsError);
-
-/// <summary>One overview island's text and its glyph.</summary>
-public sealed record IslandNote(string Glyph, string Text);
