@@ -49,10 +49,10 @@ public sealed class UpdatePreviewSession : IDisposable
         {
             // The position is sent as whole pixels; Math.Round rounds halves to even, so 812.5 becomes
             // 812 and 813.5 becomes 814.
-            var c = window.HeaderCenterOnScreen();
+            var head = window.HeaderCenterOnScreen();
             var request = new RunnerRequest(msi, offer.Version, offer.Sha256, offer.Size,
                 PreviewUpdate.Installed, "preview", Environment.ProcessId,
-                (int)Math.Round(c.X), (int)Math.Round(c.Y));
+                (int)Math.Round(head.X), (int)Math.Round(head.Y));
 
             island = new DesktopIslandWindow(request) { Caption = StringTable.Get("Update.Preview") };
             // The island is shown before the shell is hidden, so a window stays on screen throughout.
@@ -85,8 +85,7 @@ public sealed class UpdatePreviewSession : IDisposable
 
             // Rebuild the service at the installed version so the sweep does not
             // offer the build that was just applied.
-            var attached = Service;
-            attached.Dispose();
+            Service.Dispose();
             Service = new UpdateService(preview.SourceFor(offer.Version), preview.Probe, preview.Camera,
                 preview.Downloader, preview.Verify, offer.Version, static (_, _) => { });
             window.AttachUpdates(Service);

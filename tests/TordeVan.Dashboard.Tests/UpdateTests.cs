@@ -21,7 +21,7 @@ public sealed class UpdateTests : IDisposable
 
     public void Dispose() => Directory.Delete(dir, recursive: true);
 
-    // ---- The job end to end: a feed and an installer served on 127.0.0.1. ----
+    // ---- The update end to end: a feed and an installer served on 127.0.0.1. ----
 
     [Fact]
     public async Task AnOfferDownloadsWithProgressVerifiesAndIsHandedOff()

@@ -63,7 +63,7 @@ public sealed record UpdateArgs(
         // Lower-cased before matching, so upper-case hex is accepted and later compares equal to
         // the downloader's lower-case hash.
         var sha = value("--sha256") is { } text ? text.ToLowerInvariant() : null;
-        var name = value("--app");
+        var appExe = value("--app");
         // A missing "--at" splits to a single empty entry and fails the Length check below. Only
         // two comma-separated integers pass, e.g. "12,-3".
         var at = (value("--at") ?? string.Empty).Split(',');
@@ -79,13 +79,13 @@ public sealed record UpdateArgs(
             // otherwise read "-1" or a grouped figure differently from the broker.
             && long.TryParse(value("--size"), NumberStyles.None, CultureInfo.InvariantCulture, out var size)
             && size > 0
-            && !string.IsNullOrWhiteSpace(name)
+            && !string.IsNullOrWhiteSpace(appExe)
             && int.TryParse(value("--wait-pid"), NumberStyles.None, CultureInfo.InvariantCulture, out var pid)
             && pid > 0
             && at.Length == 2
-            && int.TryParse(at[0], NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var main)
-            && int.TryParse(at[1], NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var scheduler)
-            ? new RunnerRequest(msi!, target, sha!, size, installed, name!, pid, main, scheduler)
+            && int.TryParse(at[0], NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var atX)
+            && int.TryParse(at[1], NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var atY)
+            ? new RunnerRequest(msi!, target, sha!, size, installed, appExe!, pid, atX, atY)
             : null;
     }
 

@@ -77,11 +77,11 @@ public sealed class Ring : FrameworkElement
         // outer edge at 50.
         double radius = (side - Stroke) / 2;
 
-        // y is a share of a full turn: 0 is the top, and because screen Y points down the motion
+        // turn is a share of a full turn: 0 is the top, and because screen Y points down the motion
         // is clockwise. For example, 0.25 is straight right of center.
-        Point At(double y) => new(
-            center.X + radius * Math.Sin(y * 2 * Math.PI),
-            center.Y - radius * Math.Cos(y * 2 * Math.PI));
+        Point At(double turn) => new(
+            center.X + radius * Math.Sin(turn * 2 * Math.PI),
+            center.Y - radius * Math.Cos(turn * 2 * Math.PI));
 
         if (Track is not null)
         {
